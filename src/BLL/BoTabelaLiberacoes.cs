@@ -5,7 +5,7 @@ namespace TELVOVIO.ObdeTra.BLL
     using System;
     using TELVOVIO.ObdeTra.DAL;
     using TELVOVIO.ObdeTra.DML;
-    using TELVOVIO.ObdeTra.DML.TiposConsig;
+    using static TELVOVIO.ObdeTra.DML.TiposConsig;
 
 
     #endregion

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using TELVOVIO.ObdeTra.DAL;
 using TELVOVIO.ObdeTra.DML;
-using TELVOVIO.ObdeTra.DML.TiposConsig;
+using static TELVOVIO.ObdeTra.DML.TiposConsig;
 
 namespace TELVOVIO.ObdeTra.BLL
 {

@@ -6,7 +6,6 @@ using TELVOVIO.Dados;
 using TELVOVIO.ObdeTra.DML;
 using TELVOVIO.ObdeTra.BLL;
 
-using TELVOVIO.ObdeTra.DML.ComplementoManager;
 using TELVOVIO.Modulos.DML;
 using TELVOVIO.Modulos.BLL;
 

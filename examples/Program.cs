@@ -1,0 +1,11 @@
+using System;
+
+namespace TELVOVIO.ObdeTra.Exemplo
+{
+    internal static class Program
+    {
+        private static void Main(string[] args)
+        {
+        }
+    }
+}
