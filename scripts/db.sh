@@ -17,7 +17,5 @@ CREATE USER IF NOT EXISTS 'obdetra'@'localhost' IDENTIFIED BY 'obdetra';
 CREATE USER IF NOT EXISTS 'obdetra'@'127.0.0.1' IDENTIFIED BY 'obdetra';
 GRANT ALL ON \`$DB\`.* TO 'obdetra'@'localhost';
 GRANT ALL ON \`$DB\`.* TO 'obdetra'@'127.0.0.1';
-GRANT SELECT ON mysql.proc TO 'obdetra'@'localhost';
-GRANT SELECT ON mysql.proc TO 'obdetra'@'127.0.0.1';
 SQL
 for f in src/SQL/*.sql; do mysql "$DB" < "$f"; done
