@@ -64,9 +64,7 @@ namespace TELVOVIO.ObdeTra.DAL
 
         public void IncluirFipeCaminhao(string pCodigoFipe, string pMarca, string pModelo, double pVlrNovo, double pVlr2023, double pVlr2022, double pVlr2021, double pVlr2020, double pVlr2019, double pVlr2018, double pVlr2017, double pVlr2016, double pVlr2015, double pVlr2014, double pVlr2013, double pVlr2012, double pVlr2011, double pVlr2010, double pVlr2009, double pVlr2008, double pVlr2007, double pVlr2006, double pVlr2005, double pVlr2004, double pVlr2003, double pVlr2002, double pVlr2001, double pVlr2000, double pVlr1999, double pVlr1998, double pVlr1997, double pVlr1996, double pVlr1995, double pVlr1994, double pVlr1993, double pVlr1992, double pVlr1991, double pVlr1990, double pVlr1989, double pVlr1988, double pVlr1987, double pVlr1986, double pVlr1985, double pVlr1984, double pVlr1983, double pVlr1982, double pVlr1981)
         {
-            // Only the years 2020 down to 1981 are sent; the 2023 to 2021 arguments are accepted
-            // but never passed to the procedure.
-            object[] valoresProc = new object[] { pCodigoFipe, pMarca, pModelo, pVlrNovo,
+            object[] valoresProc = new object[] { pCodigoFipe, pMarca, pModelo, pVlrNovo, pVlr2023, pVlr2022, pVlr2021,
                 pVlr2020, pVlr2019, pVlr2018, pVlr2017, pVlr2016, pVlr2015, pVlr2014, pVlr2013, pVlr2012, pVlr2011, pVlr2010, pVlr2009, pVlr2008, pVlr2007,
                 pVlr2006, pVlr2005, pVlr2004, pVlr2003, pVlr2002, pVlr2001, pVlr2000, pVlr1999, pVlr1998, pVlr1997, pVlr1996, pVlr1995, pVlr1994, pVlr1993,
                 pVlr1992, pVlr1991, pVlr1990, pVlr1989, pVlr1988, pVlr1987, pVlr1986, pVlr1985, pVlr1984, pVlr1983, pVlr1982, pVlr1981};
