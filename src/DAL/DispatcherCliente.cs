@@ -493,7 +493,6 @@ namespace TELVOVIO.ObdeTra.DAL
             cli.DadosCliente.DadosCadastro.DataDeAlteracao          = Convert.ToDateTime(pDrCli["CLDTALT"]);
             cli.DadosCliente.DadosCadastro.UsuarioAlteracao         = Convert.ToString(pDrCli["CLUSUALT"]);
 
-            cli.DadosCliente.Enderecos = new Enderecos();
             if (pDsEnd != null)
             {
                 foreach (DataRow dr in pDsEnd.Tables[0].Rows)
@@ -513,7 +512,6 @@ namespace TELVOVIO.ObdeTra.DAL
                 }
             }
 
-            cli.DadosCliente.Telefones = new Telefones();
             if (pDsFone != null)
             {
                 foreach (DataRow dr in pDsFone.Tables[0].Rows)
