@@ -129,9 +129,8 @@ namespace TELVOVIO.ObdeTra.DAL
 
             AcessoTabelasJD.ExecutarRequisicao(PROC_PRODUTOS_INCLUIR, ref lstParams);
 
-            // The generated code is read but not returned, so callers of IncluirProduto never
-            // receive it.
-            int outCodigo = Convert.ToInt32(lstParams[lstParams.Length - 1]);
+            // The generated code is handed back on the product.
+            pProduto.CodigoProduto = Convert.ToInt32(lstParams[lstParams.Length - 1]);
         }
 
 

@@ -503,11 +503,11 @@ namespace TELVOVIO.ObdeTra.DAL
                 pNumeroProposta
             };
             DataSet lDsRetorno = AcessoTabelasJD.ObterRegistros(PROC_PROPOSTA_ESTEIRA_CONSULTAR, ref lArray);
-            if (pUltimaPosicao)
+            if (pUltimaPosicao && lDsRetorno.Tables[0].Rows.Count > 0)
             {
                 // With pUltimaPosicao only the last row is taken as the current status, which
-                // relies on the procedure returning history in ascending order. If there are no
-                // rows, index -1 throws.
+                // relies on the procedure returning history in ascending order. With no rows the
+                // collection comes back empty.
                 lRetorno.Add(PreencherDataSetPropostaSituacao(lDsRetorno.Tables[0].Rows[lDsRetorno.Tables[0].Rows.Count - 1]));
             }
             else
@@ -620,11 +620,10 @@ namespace TELVOVIO.ObdeTra.DAL
                 {
                     lRetorno.DadosTransfer = ConsultarPropostaTransfer(lRetorno.NumeroProposta);
                 }
-                // Unlike ConsultarProposta, this list leaves out RefinPortabilidade, so a proposal
-                // of that type found by this identifier comes back without DadosRefin.
                 if (lRetorno.TipoProposta == TipoProposta.Refinanciamento ||
                     lRetorno.TipoProposta == TipoProposta.RefinTransfer ||
                     lRetorno.TipoProposta == TipoProposta.Retencao ||
+                    lRetorno.TipoProposta == TipoProposta.RefinPortabilidade ||
                     lRetorno.TipoProposta == TipoProposta.RefinPortabilidadePos)
                 {
                     lRetorno.DadosRefin = ConsultarPropostaDadosRefin(lRetorno.NumeroProposta);

@@ -735,9 +735,11 @@ namespace TELVOVIO.ObdeTra.DML
         {
             string retorno = "Cadastradas";
             if (pTipoSituacaoProposta == TipoSituacaoProposta.Cadastro) { retorno = "Cadastradas"; }
+            else if (pTipoSituacaoProposta == TipoSituacaoProposta.Andamento) { retorno = "Em Andamento"; }
             else if (pTipoSituacaoProposta == TipoSituacaoProposta.Aprovado) { retorno = "Aprovadas"; }
             else if (pTipoSituacaoProposta == TipoSituacaoProposta.Integrado) { retorno = "Integradas"; }
             else if (pTipoSituacaoProposta == TipoSituacaoProposta.Reprovado) { retorno = "Reprovadas"; }
+            else if (pTipoSituacaoProposta == TipoSituacaoProposta.Cancelado) { retorno = "Canceladas"; }
             else if (pTipoSituacaoProposta == TipoSituacaoProposta.Pendente) { retorno = "Pendentes"; }
             else if (pTipoSituacaoProposta == TipoSituacaoProposta.Simulacao) { retorno = "Simulação"; }
             else if (pTipoSituacaoProposta == TipoSituacaoProposta.Liberado) { retorno = "Liberado"; }

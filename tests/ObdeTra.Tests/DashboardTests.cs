@@ -42,6 +42,22 @@ namespace TELVOVIO.ObdeTra.Tests
         }
 
         [Fact]
+        public void Dashboard_PropostasEmAndamentoECanceladas_TemRotuloProprio()
+        {
+            Banco.Executar("REPLACE INTO USUARIO (USLOGIN, USCODPROM) VALUES ('db_andamento', 62003)");
+            Proposta(962011, 62003, "AND", 100m, new DateTime(2031, 7, 2));
+            Proposta(962012, 62003, "CAN", 200m, new DateTime(2031, 7, 3));
+            Proposta(962013, 62003, "CAD", 300m, new DateTime(2031, 7, 4));
+
+            DashBoard lDash = new BoDashboard().ObterDashBoard("db_andamento", new DateTime(2031, 7, 10));
+
+            var lValores = lDash.PropostasCadastradas.ToDictionary(p => p.SituacaoProposta);
+            Assert.Equal(100, lValores["Em Andamento"].Valor);
+            Assert.Equal(200, lValores["Canceladas"].Valor);
+            Assert.Equal(300, lValores["Cadastradas"].Valor);
+        }
+
+        [Fact]
         public void Dashboard_UsuarioSemPropostas_ListasVazias()
         {
             DashBoard lDash = new BoDashboard().ObterDashBoard("db_desconhecido", new DateTime(2031, 5, 20));
