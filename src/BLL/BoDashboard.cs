@@ -20,8 +20,8 @@ namespace TELVOVIO.ObdeTra.BLL
         /// Propostas Aguardando Aprovação</returns>
         public DashBoard ObterDashBoard(string pLoginUsuario, DateTime pDataReferencia)
         {
-            DispatcherDashboard disPropostaFinanciamento = new DispatcherDashboard();
-            return disPropostaFinanciamento.ObterDashBoard(pLoginUsuario, pDataReferencia);
+            DispatcherDashboard dspDashboard = new DispatcherDashboard();
+            return dspDashboard.ObterDashBoard(pLoginUsuario, pDataReferencia);
         }
 
         #endregion

@@ -29,14 +29,14 @@ namespace TELVOVIO.ObdeTra.DAL
         /// </summary>
         public DashBoard ObterDashBoard(string pLoginUsuario, DateTime pDataReferencia)
         {
-            object[] PArrCampos = new object[] { 
+            object[] lArrParametros = new object[] { 
                 pLoginUsuario,
                 pDataReferencia
             };
 
             // Indexing Tables[0] and Tables[1] with no count check means a result with fewer than
             // two tables throws instead of returning an empty dashboard.
-            DataSet lDSCampos = AcessoTabelasJD.ObterRegistros(PROC_DASHBOARD,ref PArrCampos);
+            DataSet lDSCampos = AcessoTabelasJD.ObterRegistros(PROC_DASHBOARD,ref lArrParametros);
             DashBoard lDashBoard = new DashBoard();
             
             lDashBoard.PropostasCadastradas = new List<DashBoard_PropostasCadastradas>();

@@ -48,7 +48,7 @@ namespace TELVOVIO.ObdeTra.DAL
         /// </summary>
         public ListaRestritiva ConsultaCpfCnpj(string pCpfCnpj)
         {
-            ListaRestritiva lLr = null;
+            ListaRestritiva lListaRestritiva = null;
 
             object[] lArrParametros = new object[] { pCpfCnpj };
 
@@ -56,10 +56,10 @@ namespace TELVOVIO.ObdeTra.DAL
 
             if (lDSCampos.Tables.Count > 0 && lDSCampos.Tables[0].Rows.Count > 0)
             {
-                lLr = PreencherDataSetListaRestritiva(lDSCampos.Tables[0].Rows[0]);
+                lListaRestritiva = PreencherDataSetListaRestritiva(lDSCampos.Tables[0].Rows[0]);
             }
 
-            return lLr;
+            return lListaRestritiva;
         }
 
         private ListaRestritiva PreencherDataSetListaRestritiva(DataRow dr)

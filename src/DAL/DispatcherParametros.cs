@@ -40,8 +40,8 @@ namespace TELVOVIO.ObdeTra.DAL
         {
             // The procedure takes no parameters, but an empty array is still required for the ref
             // argument.
-            Object[] mObj = new Object[0];
-            DataSet lData = AcessoTabelasJD.ObterRegistros(PROC_MAXIMA_PARAMETROS_CONSULTAR, ref mObj);
+            Object[] lArrParametros = new Object[0];
+            DataSet lData = AcessoTabelasJD.ObterRegistros(PROC_MAXIMA_PARAMETROS_CONSULTAR, ref lArrParametros);
 
             Parametros lParametros = null;
 
@@ -89,18 +89,18 @@ namespace TELVOVIO.ObdeTra.DAL
         {
             // Only the two release codes are written here. The URLs, credentials and directories
             // go through AtualizarParametrosTI.
-            Object[] mObj = new Object[2] 
+            Object[] lArrParametros = new Object[2] 
                 {
                     pParametros.CodigoLiberacaoCliente, pParametros.CodigoLiberacaoRefin
                 };
-            AcessoTabelasJD.ExecutarRequisicao(PROC_MAXIMA_PARAMETROS_ATUALIZAR, ref mObj);
+            AcessoTabelasJD.ExecutarRequisicao(PROC_MAXIMA_PARAMETROS_ATUALIZAR, ref lArrParametros);
         }
 
         public void AtualizarParametrosTI(Parametros pParametros)
         {
             // The 11 values must stay in this order to match PROC_MAXIMA_PARAMETROS_TI_ATUALIZAR.
             // Adding a field means changing the array size and the procedure together.
-            Object[] mObj = new Object[11]
+            Object[] lArrParametros = new Object[11]
                 {
                     pParametros.URLWsAutorizador, pParametros.UsuarioWsAutorizador, pParametros.TokenWsAutorizador,
                     // CrediLink
@@ -112,7 +112,7 @@ namespace TELVOVIO.ObdeTra.DAL
 
                     pParametros.DiretorioBCP
                 };
-            AcessoTabelasJD.ExecutarRequisicao(PROC_MAXIMA_PARAMETROS_TI_ATUALIZAR, ref mObj);
+            AcessoTabelasJD.ExecutarRequisicao(PROC_MAXIMA_PARAMETROS_TI_ATUALIZAR, ref lArrParametros);
         }
 
     }

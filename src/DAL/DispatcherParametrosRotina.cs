@@ -30,8 +30,8 @@ namespace TELVOVIO.ObdeTra.DAL
         /// <returns>Classe de Parametros da Rotina.</returns>
         public ParametrosRotina ConsultarParametrosRotina(string pNomeRotina)
         {
-            Object[] mObj = new Object[1] { pNomeRotina };
-            DataSet lData = AcessoTabelasJD.ObterRegistros(PROC_MAXIMA_PARAMETROS_ROTINA_CONSULTAR, ref mObj);
+            Object[] lArrParametros = new Object[1] { pNomeRotina };
+            DataSet lData = AcessoTabelasJD.ObterRegistros(PROC_MAXIMA_PARAMETROS_ROTINA_CONSULTAR, ref lArrParametros);
 
             ParametrosRotina lParametrosRotina = new ParametrosRotina();
 
@@ -63,11 +63,11 @@ namespace TELVOVIO.ObdeTra.DAL
         {
             // The update works on one parameter at a time, identified by routine name plus
             // parameter name.
-            Object[] mObj = new Object[3] 
+            Object[] lArrParametros = new Object[3] 
             { 
                 pNomeRotina, pNomeParametro, pConteudo 
             };
-            AcessoTabelasJD.ExecutarRequisicao(PROC_MAXIMA_PARAMETROS_ROTINA_ATUALIZAR, ref mObj);
+            AcessoTabelasJD.ExecutarRequisicao(PROC_MAXIMA_PARAMETROS_ROTINA_ATUALIZAR, ref lArrParametros);
         }
 
     }

@@ -27,12 +27,12 @@ namespace TELVOVIO.ObdeTra.DAL
                                pCodigoPromotora, pCodigoEmpregador, pCodigoHistorico};
             DataSet dsTabelas = AcessoTabelasJD.ObterRegistros(PROC_TABLIB_CONSULTA_HISTORICO, ref valores);
 
-            TabelaLiberacoes dmlTabelasLiberacoes = new TabelaLiberacoes();
+            TabelaLiberacoes dmlTabelaLiberacoes = new TabelaLiberacoes();
             foreach (DataRow dr in dsTabelas.Tables[0].Rows)
             {
-                dmlTabelasLiberacoes = PreencherDataSetTabelaLiberacoes(dr);
+                dmlTabelaLiberacoes = PreencherDataSetTabelaLiberacoes(dr);
             }
-            return dmlTabelasLiberacoes;
+            return dmlTabelaLiberacoes;
         }
 
         /// <summary>

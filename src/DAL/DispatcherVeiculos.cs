@@ -12,7 +12,7 @@ namespace TELVOVIO.ObdeTra.DAL
     /// </summary>
     internal class DispatcherVeiculos : DispatcherBaseJD
     {
-        #region Limites
+        #region Procedures
         private const string PROC_FIPE_FABRICANTE_LISTA = "JD_SP_FIPE_FABRICANTE_LISTA";
         private const string PROC_FIPE_MODELO_LISTA = "JD_SP_FIPE_MODELO_LISTA";
         private const string PROC_FIPE_VERSAO_LISTA = "JD_SP_FIPE_VERSAO_LISTA";
@@ -33,8 +33,8 @@ namespace TELVOVIO.ObdeTra.DAL
             // The key array is passed by ref to the data layer, so its contents may have been
             // replaced when the call returns. Build a fresh array on every call and do not reuse
             // it.
-            object[] psLimparChave = new object[] { TiposConsig.ConverterTipoVeiculo(pTipoVeiculo) };
-            DataSet dsFipeFabricantes = AcessoTabelasJD.ObterRegistros(PROC_FIPE_FABRICANTE_LISTA, ref psLimparChave);
+            object[] lArrParametros = new object[] { TiposConsig.ConverterTipoVeiculo(pTipoVeiculo) };
+            DataSet dsFipeFabricantes = AcessoTabelasJD.ObterRegistros(PROC_FIPE_FABRICANTE_LISTA, ref lArrParametros);
 
             // This guards against both a result set with no tables and an empty first table. Only
             // the first table is read.
@@ -55,8 +55,8 @@ namespace TELVOVIO.ObdeTra.DAL
         {
             FipeModelos dmlFipeModelos = new FipeModelos();
 
-            object[] psLimparChave = new object[] { pCodigoFabricante };
-            DataSet dsFipeModelos = AcessoTabelasJD.ObterRegistros(PROC_FIPE_MODELO_LISTA, ref psLimparChave);
+            object[] lArrParametros = new object[] { pCodigoFabricante };
+            DataSet dsFipeModelos = AcessoTabelasJD.ObterRegistros(PROC_FIPE_MODELO_LISTA, ref lArrParametros);
 
             if (dsFipeModelos.Tables.Count > 0 && dsFipeModelos.Tables[0].Rows.Count > 0)
             {
@@ -76,8 +76,8 @@ namespace TELVOVIO.ObdeTra.DAL
         {
             FipeVersoes dmlFipeVersoes = new FipeVersoes();
 
-            object[] psLimparChave = new object[] { pCodigoModelo, TiposConsig.ConverterTipoCombustivel(pTipoCombustivel) };
-            DataSet dsFipeVersoes = AcessoTabelasJD.ObterRegistros(PROC_FIPE_VERSAO_LISTA, ref psLimparChave);
+            object[] lArrParametros = new object[] { pCodigoModelo, TiposConsig.ConverterTipoCombustivel(pTipoCombustivel) };
+            DataSet dsFipeVersoes = AcessoTabelasJD.ObterRegistros(PROC_FIPE_VERSAO_LISTA, ref lArrParametros);
 
             if (dsFipeVersoes.Tables.Count > 0 && dsFipeVersoes.Tables[0].Rows.Count > 0)
             {
@@ -97,8 +97,8 @@ namespace TELVOVIO.ObdeTra.DAL
         {
             FipeVersoes dmlFipeVersoes = new FipeVersoes();
 
-            object[] psLimparChave = new object[] { pCodigoModelo, TiposConsig.ConverterTipoCombustivel(pTipoCombustivel), pAnoModelo };
-            DataSet dsFipeVersoes = AcessoTabelasJD.ObterRegistros(PROC_FIPE_VERSAO_LISTA_ANO, ref psLimparChave);
+            object[] lArrParametros = new object[] { pCodigoModelo, TiposConsig.ConverterTipoCombustivel(pTipoCombustivel), pAnoModelo };
+            DataSet dsFipeVersoes = AcessoTabelasJD.ObterRegistros(PROC_FIPE_VERSAO_LISTA_ANO, ref lArrParametros);
 
             if (dsFipeVersoes.Tables.Count > 0 && dsFipeVersoes.Tables[0].Rows.Count > 0)
             {
@@ -118,8 +118,8 @@ namespace TELVOVIO.ObdeTra.DAL
         {
             List<string> dmlFipeAnos = new List<string>();
 
-            object[] psLimparChave = new object[] { pCodigoModelo, TiposConsig.ConverterTipoCombustivel(pTipoCombustivel) };
-            DataSet dsFipeAnos = AcessoTabelasJD.ObterRegistros(PROC_FIPE_ANO_LISTA, ref psLimparChave);
+            object[] lArrParametros = new object[] { pCodigoModelo, TiposConsig.ConverterTipoCombustivel(pTipoCombustivel) };
+            DataSet dsFipeAnos = AcessoTabelasJD.ObterRegistros(PROC_FIPE_ANO_LISTA, ref lArrParametros);
 
             if (dsFipeAnos.Tables.Count > 0 && dsFipeAnos.Tables[0].Rows.Count > 0)
             {
@@ -138,8 +138,8 @@ namespace TELVOVIO.ObdeTra.DAL
         {
             FipeValores dmlFipeValores = new FipeValores();
 
-            object[] psLimparChave = new object[] { pCodigoVersao };
-            DataSet dsFipeValor = AcessoTabelasJD.ObterRegistros(PROC_FIPE_VALOR_LISTA, ref psLimparChave);
+            object[] lArrParametros = new object[] { pCodigoVersao };
+            DataSet dsFipeValor = AcessoTabelasJD.ObterRegistros(PROC_FIPE_VALOR_LISTA, ref lArrParametros);
 
             if (dsFipeValor.Tables.Count > 0 && dsFipeValor.Tables[0].Rows.Count > 0)
             {

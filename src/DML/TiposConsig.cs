@@ -117,10 +117,10 @@ namespace TELVOVIO.ObdeTra.DML
         /// </summary>
         public static TipoBloqueioProposta ConverterTipoBloqueioProposta(String pTipo)
         {
-            TiposConsig.TipoBloqueioProposta tipoMotivo = TiposConsig.TipoBloqueioProposta.NaoDefinido;
-            if (pTipo == "C") { tipoMotivo = TiposConsig.TipoBloqueioProposta.Consignado; }
-            else if (pTipo == "R") { tipoMotivo = TiposConsig.TipoBloqueioProposta.Retencao; }
-            return tipoMotivo;
+            TiposConsig.TipoBloqueioProposta tipoBloqueio = TiposConsig.TipoBloqueioProposta.NaoDefinido;
+            if (pTipo == "C") { tipoBloqueio = TiposConsig.TipoBloqueioProposta.Consignado; }
+            else if (pTipo == "R") { tipoBloqueio = TiposConsig.TipoBloqueioProposta.Retencao; }
+            return tipoBloqueio;
         }
         /// <summary>
         /// NaoDefinido writes an empty string, which parses back as NaoDefinido.
@@ -806,16 +806,16 @@ namespace TELVOVIO.ObdeTra.DML
         /// </summary>
         public static TipoExtensaoArquivo ConverterTipoExtensaoArquivo(String pExtensao)
         {
-            TiposConsig.TipoExtensaoArquivo tipo1 = TiposConsig.TipoExtensaoArquivo.Outros;
-            if (pExtensao == "PDF") { tipo1 = TiposConsig.TipoExtensaoArquivo.PDF; }
-            else if (pExtensao == "PNG") { tipo1 = TiposConsig.TipoExtensaoArquivo.PNG; }
-            else if (pExtensao == "JPEG") { tipo1 = TiposConsig.TipoExtensaoArquivo.JPEG; }
-            else if (pExtensao == "JPG") { tipo1 = TiposConsig.TipoExtensaoArquivo.JPG; }
-            else if (pExtensao == "GIF") { tipo1 = TiposConsig.TipoExtensaoArquivo.GIF; }
-            else if (pExtensao == "MP3") { tipo1 = TiposConsig.TipoExtensaoArquivo.MP3; }
-            else if (pExtensao == "MP4") { tipo1 = TiposConsig.TipoExtensaoArquivo.MP4; }
+            TiposConsig.TipoExtensaoArquivo tipoExtensao = TiposConsig.TipoExtensaoArquivo.Outros;
+            if (pExtensao == "PDF") { tipoExtensao = TiposConsig.TipoExtensaoArquivo.PDF; }
+            else if (pExtensao == "PNG") { tipoExtensao = TiposConsig.TipoExtensaoArquivo.PNG; }
+            else if (pExtensao == "JPEG") { tipoExtensao = TiposConsig.TipoExtensaoArquivo.JPEG; }
+            else if (pExtensao == "JPG") { tipoExtensao = TiposConsig.TipoExtensaoArquivo.JPG; }
+            else if (pExtensao == "GIF") { tipoExtensao = TiposConsig.TipoExtensaoArquivo.GIF; }
+            else if (pExtensao == "MP3") { tipoExtensao = TiposConsig.TipoExtensaoArquivo.MP3; }
+            else if (pExtensao == "MP4") { tipoExtensao = TiposConsig.TipoExtensaoArquivo.MP4; }
 
-            return tipo1;
+            return tipoExtensao;
         }
         public static string ConverterTipoExtensaoArquivo(TiposConsig.TipoExtensaoArquivo pExtensao)
         {
@@ -1122,10 +1122,10 @@ namespace TELVOVIO.ObdeTra.DML
         public static TipoValor ConverterTipoValor(String pTipo)
         {
             // A null, empty or unknown code gives Fixo, the same as "F".
-            TiposConsig.TipoValor tipo1 = TiposConsig.TipoValor.Fixo;
-            if (pTipo == "F") { tipo1 = TiposConsig.TipoValor.Fixo; }
-            else if (pTipo == "P") { tipo1 = TiposConsig.TipoValor.Percentual; }
-            return tipo1;
+            TiposConsig.TipoValor tipoValor = TiposConsig.TipoValor.Fixo;
+            if (pTipo == "F") { tipoValor = TiposConsig.TipoValor.Fixo; }
+            else if (pTipo == "P") { tipoValor = TiposConsig.TipoValor.Percentual; }
+            return tipoValor;
         }
         public static string ConverterTipoValor(TiposConsig.TipoValor pTipo)
         {
@@ -1183,10 +1183,10 @@ namespace TELVOVIO.ObdeTra.DML
         public static TipoRetencaoLoja ConverterTipoRetencaoLoja(String pTipo)
         {
             // A null, empty or unknown code gives NaoDefinido.
-            TiposConsig.TipoRetencaoLoja tipo1 = TiposConsig.TipoRetencaoLoja.NaoDefinido;
-            if (pTipo == "P") { tipo1 = TiposConsig.TipoRetencaoLoja.Propria; }
-            else if (pTipo == "T") { tipo1 = TiposConsig.TipoRetencaoLoja.Terceiro; }
-            return tipo1;
+            TiposConsig.TipoRetencaoLoja tipoRetencao = TiposConsig.TipoRetencaoLoja.NaoDefinido;
+            if (pTipo == "P") { tipoRetencao = TiposConsig.TipoRetencaoLoja.Propria; }
+            else if (pTipo == "T") { tipoRetencao = TiposConsig.TipoRetencaoLoja.Terceiro; }
+            return tipoRetencao;
         }
         public static string ConverterTipoRetencaoLoja(TiposConsig.TipoRetencaoLoja pTipo)
         {
@@ -1381,11 +1381,11 @@ namespace TELVOVIO.ObdeTra.DML
         {
             // A null, empty or unknown code continues the flow, the same as "A". It does not stop
             // or finish it.
-            TiposConsig.TipoAcaoProcessoEsteira tipo1 = TiposConsig.TipoAcaoProcessoEsteira.SeguirEsteira;
-            if (pTipo == "F") { tipo1 = TiposConsig.TipoAcaoProcessoEsteira.FinalizarEsteira; }
-            else if (pTipo == "A") { tipo1 = TiposConsig.TipoAcaoProcessoEsteira.SeguirEsteira; }
-            else if (pTipo == "P") { tipo1 = TiposConsig.TipoAcaoProcessoEsteira.PararEsteira; }
-            return tipo1;
+            TiposConsig.TipoAcaoProcessoEsteira tipoAcao = TiposConsig.TipoAcaoProcessoEsteira.SeguirEsteira;
+            if (pTipo == "F") { tipoAcao = TiposConsig.TipoAcaoProcessoEsteira.FinalizarEsteira; }
+            else if (pTipo == "A") { tipoAcao = TiposConsig.TipoAcaoProcessoEsteira.SeguirEsteira; }
+            else if (pTipo == "P") { tipoAcao = TiposConsig.TipoAcaoProcessoEsteira.PararEsteira; }
+            return tipoAcao;
         }
         public static string ConverterTipoAcaoProcessoEsteira(TiposConsig.TipoAcaoProcessoEsteira pTipo)
         {
