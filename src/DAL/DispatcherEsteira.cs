@@ -45,12 +45,8 @@ namespace TELVOVIO.ObdeTra.DAL
 
             if (lDSCampos.Tables.Count > 0 && lDSCampos.Tables[0].Rows.Count > 0)
             {
-                lEsteira = new Esteira();
-
                 DataRow lDR = lDSCampos.Tables[0].Rows[0];
 
-                // The instance created just above is replaced by the one PreencherDataSetEsteira
-                // builds.
                 lEsteira = PreencherDataSetEsteira(lDR);
             }
 

@@ -88,8 +88,6 @@ namespace TELVOVIO.ObdeTra.DAL
             var dsPesquisa = AcessoTabelasJD.ObterRegistros(PROC_LOJA_CONSULTA_RETENCAO, ref aParam);
             if (dsPesquisa.Tables.Count > 0 && dsPesquisa.Tables[0].Rows.Count > 0)
             {
-                // Objeto de composição de Loja
-                lRet = new Lojas();
                 // Percorre todos os registros
                 foreach (DataRow dr in dsPesquisa.Tables[0].Rows)
                 {
@@ -112,7 +110,7 @@ namespace TELVOVIO.ObdeTra.DAL
         public Lojas ConsultarLoja_Usuario(int pCodigoOperador, string pLoginUsuario, TiposConsig.TipoSituacao pSituacao)
         {
             // Inicializa variáveis de retorno
-            var ret = (Lojas)null;
+            Lojas ret = null;
             // Recupera os dados da Loja pelo TipoDeUsuario
             var parms = new object[] { pCodigoOperador, pLoginUsuario, TiposConsig.ConverterTipoSituacao(pSituacao) };
             var ds = AcessoTabelasJD.ObterRegistros(PROC_LOJA_CONSULTA_USUARIO, ref parms);
@@ -136,7 +134,7 @@ namespace TELVOVIO.ObdeTra.DAL
         public Lojas ConsultarLojaProdutos_Operador(int pCodigoOperador, string pLoginUsuario)
         {
             // Inicializa variáveis de retorno
-            var ret = (Lojas)null;
+            Lojas ret = null;
             // Recupera os dados da Loja pelos parametros de pesquisa
             var parms = new object[] { pCodigoOperador, pLoginUsuario };
             var ds = AcessoTabelasJD.ObterRegistros(PROC_LOJA_PRODUTO_CONSULTA_OPERADOR, ref parms);

@@ -117,7 +117,7 @@ namespace TELVOVIO.ObdeTra.DAL
         public Matrizes ConsultarMatriz_Usuario(string pLoginUsuario, TiposConsig.TipoSituacao pSituacao)
         {
             // Inicializa variáveis de retorno
-            var ret = (Matrizes)null;
+            Matrizes ret = null;
             // Recupera os dados das matrizes
             var parms = new object[] { pLoginUsuario, TiposConsig.ConverterTipoSituacao(pSituacao) };
             var ds = AcessoTabelasJD.ObterRegistros(PROC_MATRIZ_CONSULTA_USUARIO, ref parms);

@@ -36,8 +36,8 @@ namespace TELVOVIO.ObdeTra.DAL
                     {
                         CodigoMotivo = Convert.ToInt32(drMotivo["MRCODMOTI"]),
                         DescricaoMotivo = Convert.ToString(drMotivo["MRDESCRICAO"]),
-                        TipoMotivo = TiposConsig.ConverterTipoMotivo((Convert.ToString(drMotivo["MRTPMOTI"]))),
-                        Ativo = ((Convert.ToString(drMotivo["MRATIVO"]) == "S"))
+                        TipoMotivo = TiposConsig.ConverterTipoMotivo(Convert.ToString(drMotivo["MRTPMOTI"])),
+                        Ativo = Convert.ToString(drMotivo["MRATIVO"]) == "S"
                     });
                 }
             }

@@ -55,9 +55,7 @@ namespace TELVOVIO.ObdeTra.DAL
             };
 
 
-            DataSet lDSCampos = AcessoTabelasJD.ObterRegistros(PROC_LOGNAOPERTURBE_RELATORIO_CONSULTA, ref lArrParametros);
-
-            return lDSCampos;
+            return AcessoTabelasJD.ObterRegistros(PROC_LOGNAOPERTURBE_RELATORIO_CONSULTA, ref lArrParametros);
         }
         #endregion
     }

@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using TELVOVIO.ObdeTra.DML;
@@ -459,7 +458,7 @@ namespace TELVOVIO.ObdeTra.DAL
             {
                 foreach (DataRow dr in ds.Tables[0].Rows)
                 {
-                    (promoListaCnpj as List<CmssPromotora>)
+                    promoListaCnpj
                               .Add(new CmssPromotora()
                                 {
                                     CodigoPromotora = Convert.ToInt32(dr["PRCODPROM"]),

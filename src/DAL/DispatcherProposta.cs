@@ -442,7 +442,6 @@ namespace TELVOVIO.ObdeTra.DAL
             int pCodigoLoja, int pCodigoEmpregador, string pSituacaoProposta, string pFase, int pCodigoEsteira, 
             string pNumeroAtividade, DateTime pDataVencimentoBoleto, string pHistoricoLiberacao)
         {
-            PropostasEsteira lRetorno = new PropostasEsteira();
             object[] lArray = new object[] {
                 pLoginUsuario, pDataInicio, pDataFim, 
                 ConverterTipoProposta(pTipoProposta), pNumeroProposta, pCPF, pNomeCliente,

@@ -44,7 +44,7 @@ namespace TELVOVIO.ObdeTra.DML
         {
             get 
             {
-                // Created on first read so callers never get null from Modulo; a value set to null
+                // Created on first read so callers never get null from Modelo; a value set to null
                 // is replaced by a new empty model on the next read.
                 if (_modelo == null)
                 {
