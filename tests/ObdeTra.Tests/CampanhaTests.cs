@@ -36,29 +36,29 @@ namespace TELVOVIO.ObdeTra.Tests
         [Fact]
         public void Campanha_IncluirAlterarConsultar()
         {
-            int lTipo = NovoTipo("CP Aviso J11");
-            int lTipo2 = NovoTipo("CP Promo J11");
-            Usuario("cp_j11", 61101);
+            int lTipo = NovoTipo("CP Aviso");
+            int lTipo2 = NovoTipo("CP Promo");
+            Usuario("cp_feirao", 61101);
             LimparPromotora(61101);
             DateTime lHoje = DateTime.Today;
 
-            int lId = bo.IncluirCampanha(61101, "Feirao J11", 45, "PNG", "T", lHoje.AddDays(-1), lHoje.AddDays(5), lTipo, true, false, "feirao.png", "cp_adm");
+            int lId = bo.IncluirCampanha(61101, "Feirao", 45, "PNG", "T", lHoje.AddDays(-1), lHoje.AddDays(5), lTipo, true, false, "feirao.png", "cp_adm");
             Assert.True(lId > 0);
 
             Campanha lCampanha = bo.ConsultarCampanhaCodigo(lId);
             Assert.Equal(61101, lCampanha.CodigoPromotora);
-            Assert.Equal("Feirao J11", lCampanha.Nome);
+            Assert.Equal("Feirao", lCampanha.Nome);
             Assert.Equal(45, lCampanha.IntervaloExibicao);
             Assert.Equal("PNG", lCampanha.ExtensaoArquivo);
             Assert.Equal(lHoje.AddDays(5), lCampanha.DataVigenciaFim);
-            Assert.Equal("CP Aviso J11", lCampanha.DescricaoTipoCampanha);
+            Assert.Equal("CP Aviso", lCampanha.DescricaoTipoCampanha);
             Assert.True(lCampanha.Obrigatorio);
             Assert.False(lCampanha.ApenasDownload);
             Assert.Equal("cp_adm", lCampanha.LoginCadastro);
 
-            bo.AlterarCampanha(lId, 61101, "Feirao J11b", 60, "JPG", "G", lHoje, lHoje.AddDays(9), lTipo2, false, true, "feirao.jpg", "cp_alt");
+            bo.AlterarCampanha(lId, 61101, "Feirao B", 60, "JPG", "G", lHoje, lHoje.AddDays(9), lTipo2, false, true, "feirao.jpg", "cp_alt");
             lCampanha = bo.ConsultarCampanhaCodigo(lId);
-            Assert.Equal("Feirao J11b", lCampanha.Nome);
+            Assert.Equal("Feirao B", lCampanha.Nome);
             Assert.Equal(60, lCampanha.IntervaloExibicao);
             Assert.Equal("G", lCampanha.AcessoCampanha);
             Assert.Equal(lHoje, lCampanha.DataVigenciaIni);
@@ -68,8 +68,8 @@ namespace TELVOVIO.ObdeTra.Tests
             Assert.Equal("feirao.jpg", lCampanha.NomeArquivoOriginal);
             Assert.Equal("cp_alt", lCampanha.LoginCadastro);
 
-            Assert.Equal(lId, Assert.Single(bo.ConsultarCampanhaVigente("cp_j11")).ID);
-            Assert.Equal(lId, Assert.Single(bo.ConsultarCampanhasUsuario("cp_j11")).ID);
+            Assert.Equal(lId, Assert.Single(bo.ConsultarCampanhaVigente("cp_feirao")).ID);
+            Assert.Equal(lId, Assert.Single(bo.ConsultarCampanhasUsuario("cp_feirao")).ID);
             Assert.Equal(1, bo.ConsultarCampanha_QtdListaPaginada(61101, 0));
             Assert.Equal(lId, Assert.Single(bo.ConsultarCampanha_ListaPaginada(61101, 0, 0, 10)).ID);
         }
@@ -116,7 +116,7 @@ namespace TELVOVIO.ObdeTra.Tests
         public void Campanha_VisualizacaoConfirmacaoERelatorio()
         {
             int lTipo = NovoTipo("CP Conf");
-            int lId = NovaCampanha(61105, "Leitura J12 " + Guid.NewGuid().ToString("N"), lTipo, DateTime.Today, DateTime.Today);
+            int lId = NovaCampanha(61105, "Leitura " + Guid.NewGuid().ToString("N"), lTipo, DateTime.Today, DateTime.Today);
             string lNome = bo.ConsultarCampanhaCodigo(lId).Nome;
 
             bo.IncluirVisualizacaoCampanha(lId, "cp_leitor");
@@ -154,8 +154,8 @@ namespace TELVOVIO.ObdeTra.Tests
         [Fact]
         public void TiposCampanha_IncluirConsultarExcluir()
         {
-            int lTipo = NovoTipo("CP Tipo J13");
-            Assert.Contains(bo.ConsultarTiposCampanha(), t => t.Codigo == lTipo && t.Descricao == "CP Tipo J13");
+            int lTipo = NovoTipo("CP Tipo");
+            Assert.Contains(bo.ConsultarTiposCampanha(), t => t.Codigo == lTipo && t.Descricao == "CP Tipo");
 
             bo.ExcluirTiposCampanha(lTipo);
 

@@ -28,7 +28,7 @@ namespace TELVOVIO.ObdeTra.Tests
         [Fact]
         public void Esteira_IncluirAlterarConsultarListar()
         {
-            string lNome = "J8 " + Guid.NewGuid().ToString("N");
+            string lNome = "Esteira " + Guid.NewGuid().ToString("N");
             int lCodigo = NovaEsteira(lNome);
 
             Assert.Equal(lNome, fBo.ConsultarEsteira(lCodigo).NomeEsteira);
@@ -61,7 +61,7 @@ namespace TELVOVIO.ObdeTra.Tests
         [Fact]
         public void Atividades_SubstituirConsultarEAtualDaProposta()
         {
-            int lCodigo = NovaEsteira("J9 " + Guid.NewGuid().ToString("N"));
+            int lCodigo = NovaEsteira("Atividades " + Guid.NewGuid().ToString("N"));
             AtividadeEsteira lAnalise = new AtividadeEsteira
             {
                 NumeroAtividade = 2, DescricaoAtividade = "ANALISE", NumeroFase = 3, AtividadeAPR = 3, AtividadeAPRF = 4,
